@@ -159,17 +159,17 @@ namespace FileLogger
                 string filePath = ConfigurationManager.AppSettings["logFolderName"];
                 // Throws when "logPath" is missing from the settings; the caught exception is
                 // rethrown to the caller.
-                filepath = ConfigurationManager.AppSettings["logPath"].ToString() + "\\";
-                filepath += filePath + "\\";
+                filepath = ConfigurationManager.AppSettings["logPath"].ToString() + Path.DirectorySeparatorChar;
+                filepath += filePath + Path.DirectorySeparatorChar;
 
                 if (!Directory.Exists(filepath + DateTime.Today.Year))
                     Directory.CreateDirectory(filepath + DateTime.Today.Year);
-                filepath = filepath + DateTime.Today.Year + "\\";
+                filepath = filepath + DateTime.Today.Year + Path.DirectorySeparatorChar;
 
 
                 if (!Directory.Exists(filepath + currentMonthName))
                     Directory.CreateDirectory(filepath + currentMonthName);
-                filepath = filepath + currentMonthName + "\\";
+                filepath = filepath + currentMonthName + Path.DirectorySeparatorChar;
 
 
                 // "dd" pads the day to two digits, so the 7th gives 07.html inside Year\Month.
