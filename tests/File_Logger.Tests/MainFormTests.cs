@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using File_Logger;
@@ -31,9 +34,67 @@ namespace File_Logger.Tests
 			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
-		static void Call(MainForm form, string name, params object[] arguments)
+		static void Call(MainForm form, string name)
 		{
-			typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
+			MethodInfo method = typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+			try
+			{
+				method.Invoke(form, method.GetParameters()[1].ParameterType == typeof(DoWorkEventArgs)
+					? new object[] { null, new DoWorkEventArgs(null) } : new object[] { null, EventArgs.Empty });
+			}
+			catch (TargetInvocationException exception)
+			{
+				throw exception.InnerException;
+			}
+		}
+
+		// Shown as Program shows it, without the update check a second after start.
+		static MainForm Open()
+		{
+			MainForm form = new MainForm();
+			Field<Timer>(form, "timerStartup").Enabled = false;
+			form.Show();
+			return form;
+		}
+
+		// Runs the handler; a timer, ticking in the message box's own loop, takes its caption and text
+		// (Mono's MessageBoxForm keeps the text in msgbox_text) and closes it.
+		static string ShownMessage(MainForm form, string handler)
+		{
+			string message = null;
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open != form);
+					if (box != null)
+					{
+						message = box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+						box.Close();
+					}
+				};
+				timer.Start();
+				Call(form, handler);
+			}
+			return message;
+		}
+
+		// A folder with a file, a read-only file in a sub-folder and a hidden file one level deeper.
+		string BuildTree()
+		{
+			string root = Path.Combine(folder, "scan");
+			Directory.CreateDirectory(Path.Combine(root, "sub", "deeper"));
+			File.WriteAllText(Path.Combine(root, "a.txt"), "abc");
+			File.WriteAllText(Path.Combine(root, "sub", "b.txt"), "hello");
+			File.SetAttributes(Path.Combine(root, "sub", "b.txt"), FileAttributes.ReadOnly);
+			File.WriteAllText(Path.Combine(root, "sub", "deeper", ".c.txt"), "");
+			return root;
+		}
+
+		static void Scan(MainForm form, string root)
+		{
+			typeof(MainForm).GetMethod("backgroundWorkerScan_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { null, new DoWorkEventArgs(root) });
 		}
 
 		[Fact]
@@ -47,6 +108,164 @@ namespace File_Logger.Tests
 			{
 				Assert.Equal("Bereit", Field<ToolStripLabel>(form, "toolStripLabel").Text);
 				Assert.Equal("Anwendung", Field<ToolStripMenuItem>(form, "anwendungToolStripMenuItem").Text);
+			}
+		}
+
+		[Fact]
+		public void OptionsSaveSwitchesTheLanguageAndCancelKeepsIt()
+		{
+			using (MainForm form = Open())
+			{
+				Call(form, "optionenToolStripMenuItem_Click");
+				Assert.True(Field<RadioButton>(form, "radioButtonEnglish").Checked);
+				Field<RadioButton>(form, "radioButtonGerman").Checked = true;
+				Call(form, "buttonCancelConfiguration_Click");
+				Assert.True(Field<Panel>(form, "panelMain").Visible);
+				Assert.Equal("Tools", Field<ToolStripMenuItem>(form, "werkzeugeToolStripMenuItem").Text);
+				Assert.False(File.Exists("file logger.set"));
+
+				Call(form, "optionenToolStripMenuItem_Click");
+				Assert.True(Field<RadioButton>(form, "radioButtonEnglish").Checked);
+				Field<RadioButton>(form, "radioButtonGerman").Checked = true;
+				Call(form, "buttonSaveConfiguration_Click");
+				Assert.True(Field<Panel>(form, "panelMain").Visible);
+				Assert.Equal("Werkzeuge", Field<ToolStripMenuItem>(form, "werkzeugeToolStripMenuItem").Text);
+				Assert.Equal("Zu exportierende Informationen auswählen", Field<GroupBox>(form, "groupBoxSelectInfo").Text);
+				Assert.Equal("Exportiere... ", Field<string>(form, "exportProgressString"));
+			}
+			Assert.Equal(new byte[] { 0 }, File.ReadAllBytes("file logger.set"));
+			using (MainForm form = new MainForm())
+				Assert.Equal("Bereit", Field<ToolStripLabel>(form, "toolStripLabel").Text);
+		}
+
+		[Fact]
+		public void CloseEndsTheProgram()
+		{
+			MainForm form = Open();
+			Call(form, "beendenToolStripMenuItem_Click");
+			Assert.True(form.IsDisposed);
+		}
+
+		[Fact]
+		public void ScanFindsEveryFolderAndFileAndShowsTheCounts()
+		{
+			string root = BuildTree();
+			using (MainForm form = Open())
+			{
+				Scan(form, root);
+				Assert.Equal(new[] { root, Path.Combine(root, "sub"), Path.Combine(root, "sub", "deeper") },
+					Field<ArrayList>(form, "directories").Cast<string>().OrderBy(path => path));
+				Assert.Equal(new[] { Path.Combine(root, "a.txt"), Path.Combine(root, "sub", "b.txt"), Path.Combine(root, "sub", "deeper", ".c.txt") }.OrderBy(path => path),
+					Field<ArrayList>(form, "files").Cast<string>().OrderBy(path => path));
+
+				Call(form, "timerScan_Tick");
+				Assert.Equal("Scan complete. Found 3 directories, 3 files", Field<ToolStripLabel>(form, "toolStripLabel").Text);
+				Assert.True(Field<ToolStripMenuItem>(form, "exportierenToolStripMenuItem").Enabled);
+				Assert.True(Field<GroupBox>(form, "groupBoxSelectInfo").Visible);
+			}
+		}
+
+		// Each directory and file gets its own last write and last access time, so swapped fields show.
+		static string[] ExportLines(MainForm form, string csv)
+		{
+			foreach (string directory in Field<ArrayList>(form, "directories"))
+			{
+				Directory.SetLastWriteTime(directory, new DateTime(2001, 1, 1));
+				Directory.SetLastAccessTime(directory, new DateTime(2002, 2, 2));
+			}
+			foreach (string file in Field<ArrayList>(form, "files"))
+			{
+				File.SetLastWriteTime(file, new DateTime(2003, 3, 3));
+				File.SetLastAccessTime(file, new DateTime(2004, 4, 4));
+			}
+			Field<SaveFileDialog>(form, "saveFileDialog").FileName = csv;
+			Call(form, "backgroundWorkerExport_DoWork");
+			return File.ReadAllLines(csv, System.Text.Encoding.Default);
+		}
+
+		[Fact]
+		public void ExportWritesALinePerDirectoryAndFileWithTheTickedFields()
+		{
+			string root = BuildTree();
+			string csv = Path.Combine(folder, "export.csv");
+			string b = Path.Combine(root, "sub", "b.txt");
+			using (MainForm form = Open())
+			{
+				Scan(form, root);
+				string[] lines = ExportLines(form, csv);
+				Assert.Equal(6, lines.Length);
+				Assert.Contains(root + ";" + Directory.GetCreationTime(root) + ";" + new DateTime(2001, 1, 1) + ";" + new DateTime(2002, 2, 2), lines.Take(3));
+				Assert.Contains(b + ";" + File.GetCreationTime(b) + ";" + new DateTime(2003, 3, 3) + ";" + new DateTime(2004, 4, 4) + ";ReadOnly;5", lines.Skip(3));
+
+				Call(form, "timerExport_Tick");
+				Assert.Equal("Export to file <" + csv + "> completed", Field<ToolStripLabel>(form, "toolStripLabel").Text);
+
+				Field<CheckBox>(form, "checkBoxDirWrite").Checked = false;
+				Field<CheckBox>(form, "checkBoxFileCreation").Checked = false;
+				Field<CheckBox>(form, "checkBoxFileAttributes").Checked = false;
+				lines = ExportLines(form, csv);
+				Assert.Contains(root + ";" + Directory.GetCreationTime(root) + ";" + new DateTime(2002, 2, 2), lines.Take(3));
+				Assert.Contains(b + ";" + new DateTime(2003, 3, 3) + ";" + new DateTime(2004, 4, 4) + ";5", lines.Skip(3));
+
+				Field<CheckBox>(form, "checkBoxDirectories").Checked = false;
+				lines = ExportLines(form, csv);
+				Assert.Equal(3, lines.Length);
+				Assert.Contains(b + ";" + new DateTime(2003, 3, 3) + ";" + new DateTime(2004, 4, 4) + ";5", lines);
+			}
+		}
+
+		[Fact]
+		public void ExportInGermanNamesTheAttributesInGerman()
+		{
+			File.WriteAllBytes("file logger.set", new byte[] { 0 });
+			string root = BuildTree();
+			using (MainForm form = Open())
+			{
+				Scan(form, root);
+				string[] lines = ExportLines(form, Path.Combine(folder, "export.csv"));
+				Assert.EndsWith(";Schreibgeschützt;5", lines.Single(line => line.StartsWith(Path.Combine(root, "sub", "b.txt"))));
+				Assert.EndsWith(";Versteckt;0", lines.Single(line => line.StartsWith(Path.Combine(root, "sub", "deeper", ".c.txt"))));
+			}
+		}
+
+		[Fact]
+		public void ExportShowsWhyNothingWasWritten()
+		{
+			string csv = Path.Combine(folder, "export.csv");
+			using (MainForm form = Open())
+			{
+				Scan(form, BuildTree());
+				Field<CheckBox>(form, "checkBoxDirectories").Checked = false;
+				Field<CheckBox>(form, "checkBoxFiles").Checked = false;
+				Assert.Equal("File Logger|No information selected to export!", ShownMessage(form, "nachCSVToolStripMenuItem_Click"));
+				Assert.False(File.Exists(csv));
+
+				Field<CheckBox>(form, "checkBoxFiles").Checked = true;
+				Field<SaveFileDialog>(form, "saveFileDialog").FileName = Path.Combine(folder, "missing", "export.csv");
+				Assert.StartsWith("File Logger|Error writing file\r\n\r\nCould not find a part of the path", ShownMessage(form, "backgroundWorkerExport_DoWork"));
+			}
+		}
+
+		[Fact]
+		public void AboutShowsNameVersionDateAndCopyright()
+		{
+			using (MainForm form = Open())
+				Assert.Equal("Info über...|File Logger\r\n\t1.0.0 (08.04.2008)\r\n\r\n(C) Copyright by utility-site.example 2008\r\n\t",
+					ShownMessage(form, "infoToolStripMenuItem_Click"));
+		}
+
+		[Fact]
+		public void ReleaseNotesShowTheNotesAndCloseBackToTheMainPanel()
+		{
+			using (MainForm form = Open())
+			{
+				Call(form, "releaseNotesToolStripMenuItem_Click");
+				Assert.True(Field<Panel>(form, "panelReleaseNotes").Visible);
+				Assert.Equal(Constants.RELEASE_NOTES_ENGLISH, Field<TextBox>(form, "textBoxReleaseNotes").Lines);
+
+				Call(form, "buttonCloseReleaseNotes_Click");
+				Assert.True(Field<Panel>(form, "panelMain").Visible);
+				Assert.False(Field<Panel>(form, "panelReleaseNotes").Visible);
 			}
 		}
 	}
