@@ -34,13 +34,14 @@ namespace File_Logger.Tests
 			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
-		static void Call(MainForm form, string name)
+		// Calls a handler, or a background worker's body with the argument given.
+		static void Call(MainForm form, string name, object argument = null)
 		{
 			MethodInfo method = typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
 			try
 			{
-				method.Invoke(form, method.GetParameters()[1].ParameterType == typeof(DoWorkEventArgs)
-					? new object[] { null, new DoWorkEventArgs(null) } : new object[] { null, EventArgs.Empty });
+				method.Invoke(form, new object[] { null, method.GetParameters()[1].ParameterType == typeof(DoWorkEventArgs)
+					? new DoWorkEventArgs(argument) : EventArgs.Empty });
 			}
 			catch (TargetInvocationException exception)
 			{
@@ -93,8 +94,15 @@ namespace File_Logger.Tests
 
 		static void Scan(MainForm form, string root)
 		{
-			typeof(MainForm).GetMethod("backgroundWorkerScan_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(form, new object[] { null, new DoWorkEventArgs(root) });
+			Call(form, "backgroundWorkerScan_DoWork", root);
+		}
+
+		// Opens the options, which show the current language, English, and ticks German.
+		static void ChooseGerman(MainForm form)
+		{
+			Call(form, "optionenToolStripMenuItem_Click");
+			Assert.True(Field<RadioButton>(form, "radioButtonEnglish").Checked);
+			Field<RadioButton>(form, "radioButtonGerman").Checked = true;
 		}
 
 		[Fact]
@@ -116,17 +124,13 @@ namespace File_Logger.Tests
 		{
 			using (MainForm form = Open())
 			{
-				Call(form, "optionenToolStripMenuItem_Click");
-				Assert.True(Field<RadioButton>(form, "radioButtonEnglish").Checked);
-				Field<RadioButton>(form, "radioButtonGerman").Checked = true;
+				ChooseGerman(form);
 				Call(form, "buttonCancelConfiguration_Click");
 				Assert.True(Field<Panel>(form, "panelMain").Visible);
 				Assert.Equal("Tools", Field<ToolStripMenuItem>(form, "werkzeugeToolStripMenuItem").Text);
 				Assert.False(File.Exists("file logger.set"));
 
-				Call(form, "optionenToolStripMenuItem_Click");
-				Assert.True(Field<RadioButton>(form, "radioButtonEnglish").Checked);
-				Field<RadioButton>(form, "radioButtonGerman").Checked = true;
+				ChooseGerman(form);
 				Call(form, "buttonSaveConfiguration_Click");
 				Assert.True(Field<Panel>(form, "panelMain").Visible);
 				Assert.Equal("Werkzeuge", Field<ToolStripMenuItem>(form, "werkzeugeToolStripMenuItem").Text);
