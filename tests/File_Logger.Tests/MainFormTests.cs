@@ -169,7 +169,7 @@ namespace File_Logger.Tests
 			}
 		}
 
-		// Each directory and file gets its own last write and last access time, so swapped fields show.
+		// Directories and files get last write and last access times of their own, so swapped fields show.
 		static string[] ExportLines(MainForm form, string csv)
 		{
 			foreach (string directory in Field<ArrayList>(form, "directories"))
