@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Net;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Configuration;
 
@@ -107,6 +108,9 @@ namespace FileLogger
         /// WriteToFile(message, "default", "Info");
         /// </code>
         /// </example>
+        // Synchronized on the single instance, so threads logging at once neither overwrite each
+        // other's entries nor rename the same day file twice.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void WriteToFile(string message, string color, string _Type)
         {
             // The empty argument has no effect on the path; the file is chosen by today's date

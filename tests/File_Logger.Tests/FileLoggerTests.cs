@@ -55,6 +55,15 @@ namespace File_Logger.Tests
 				Assert.StartsWith("<div style='width:100%; color: black;", lines[i]);
 		}
 
+		[Fact]
+		public void ThreadsLoggingAtOnceKeepEveryEntry()
+		{
+			System.Threading.Tasks.Parallel.For(0, 400, new System.Threading.Tasks.ParallelOptions { MaxDegreeOfParallelism = 4 },
+				i => FileLogger.FileLogger.SingleInstance.LogMessage("entry " + i, MessageType.Log));
+
+			Assert.Equal(400, File.ReadAllLines(dayFile).Count(line => line.StartsWith("<div") && line.EndsWith("</div>")));
+		}
+
 		static void LogAnError()
 		{
 			FileLogger.FileLogger.SingleInstance.LogMessage("hidden", MessageType.Error);
