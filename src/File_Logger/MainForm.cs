@@ -292,11 +292,15 @@ namespace File_Logger
 					
 					if (result == DialogResult.OK)
 					{
-						if (!this.backgroundWorkerScan.IsBusy)
+						if (!this.backgroundWorkerScan.IsBusy
+							&& !this.backgroundWorkerExport.IsBusy)
 						{
 							files.Clear();
 							directories.Clear();
 							
+							// kein export waehrend der suche, timerScan gibt ihn am ende wieder frei
+								exportierenToolStripMenuItem.Enabled = false;
+								
 							backgroundWorkerScan.RunWorkerAsync(folderBrowserDialog.SelectedPath);
 							timerScan.Enabled = true;
 						}
@@ -563,6 +567,26 @@ namespace File_Logger
 							contentPointer[0],
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Error);
+						e.Cancel = true;
+					}
+			}
+			
+			private void backgroundWorkerExport_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+			{
+				// export fehlgeschlagen, zeige fehler statt abgeschlossen
+					if ((e.Error != null)
+						|| e.Cancelled)
+					{
+						timerExport.Enabled = false;
+						toolStripLabel.Text = contentPointer[44];
+						
+						// fehler beim lesen einer datei, z.b. seit der suche geloescht
+							if (e.Error != null)
+								MessageBox.Show(
+									contentPointer[44] + "\r\n\r\n" + e.Error.Message,
+									contentPointer[0],
+									MessageBoxButtons.OK,
+									MessageBoxIcon.Error);
 					}
 			}
 			
@@ -1173,6 +1197,7 @@ namespace File_Logger
 				// backgroundWorkerExport
 				// 
 				this.backgroundWorkerExport.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerExport_DoWork);
+				this.backgroundWorkerExport.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerExport_RunWorkerCompleted);
 				// 
 				// timerStartup
 				// 

@@ -62,6 +62,11 @@ namespace File_Logger.Tests
 		// (Mono's MessageBoxForm keeps the text in msgbox_text) and closes it.
 		static string ShownMessage(MainForm form, string handler)
 		{
+			return ShownMessage(form, () => Call(form, handler));
+		}
+
+		static string ShownMessage(MainForm form, Action action)
+		{
 			string message = null;
 			using (Timer timer = new Timer { Interval = 50 })
 			{
@@ -75,7 +80,7 @@ namespace File_Logger.Tests
 					}
 				};
 				timer.Start();
-				Call(form, handler);
+				action();
 			}
 			return message;
 		}
@@ -95,6 +100,29 @@ namespace File_Logger.Tests
 		static void Scan(MainForm form, string root)
 		{
 			Call(form, "backgroundWorkerScan_DoWork", root);
+		}
+
+		// Tools > Start logging, with the folder given chosen in Mono's folder dialog.
+		static void StartLogging(MainForm form, string root)
+		{
+			Field<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = root;
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open != form);
+					if (dialog != null)
+						dialog.AcceptButton.PerformClick();
+				};
+				timer.Start();
+				Call(form, "logStartenToolStripMenuItem_Click");
+			}
+		}
+
+		// Keeps the worker busy, after its own work, until the gate opens.
+		static void HoldOpen(BackgroundWorker worker, System.Threading.ManualResetEvent gate)
+		{
+			worker.DoWork += delegate { gate.WaitOne(); };
 		}
 
 		// Opens the options, which show the current language, English, and ticks German.
@@ -169,6 +197,38 @@ namespace File_Logger.Tests
 			}
 		}
 
+		[Fact]
+		public void ScanAndExportDoNotRunAtOnce()
+		{
+			string root = BuildTree();
+			using (System.Threading.ManualResetEvent gate = new System.Threading.ManualResetEvent(false))
+			using (MainForm form = Open())
+			{
+				Scan(form, root);
+				Call(form, "timerScan_Tick");
+				BackgroundWorker export = Field<BackgroundWorker>(form, "backgroundWorkerExport");
+				HoldOpen(export, gate);
+				Field<SaveFileDialog>(form, "saveFileDialog").FileName = Path.Combine(folder, "export.csv");
+				export.RunWorkerAsync();
+
+				// a file that a scan run now would add to the lists the export reads
+				File.WriteAllText(Path.Combine(root, "new.txt"), "");
+				StartLogging(form, root);
+				Assert.False(Field<BackgroundWorker>(form, "backgroundWorkerScan").IsBusy);
+				Assert.Equal(3, Field<ArrayList>(form, "files").Count);
+				gate.Set();
+				while (export.IsBusy)
+					Application.DoEvents();
+
+				// while a scan runs, Export stays off
+				gate.Reset();
+				HoldOpen(Field<BackgroundWorker>(form, "backgroundWorkerScan"), gate);
+				StartLogging(form, root);
+				Assert.False(Field<ToolStripMenuItem>(form, "exportierenToolStripMenuItem").Enabled);
+				gate.Set();
+			}
+		}
+
 		// Directories and files get last write and last access times of their own, so swapped fields show.
 		static string[] ExportLines(MainForm form, string csv)
 		{
@@ -232,21 +292,42 @@ namespace File_Logger.Tests
 			}
 		}
 
+		// Tools > Export > to CSV after its save dialog: the export worker, its timer ticking.
+		static string ShownExportMessage(MainForm form, string csv)
+		{
+			Field<SaveFileDialog>(form, "saveFileDialog").FileName = csv;
+			Timer timerExport = Field<Timer>(form, "timerExport");
+			return ShownMessage(form, () =>
+			{
+				timerExport.Enabled = true;
+				Field<BackgroundWorker>(form, "backgroundWorkerExport").RunWorkerAsync();
+				while (timerExport.Enabled)
+					Application.DoEvents();
+			});
+		}
+
 		[Fact]
 		public void ExportShowsWhyNothingWasWritten()
 		{
 			string csv = Path.Combine(folder, "export.csv");
+			string root = BuildTree();
 			using (MainForm form = Open())
 			{
-				Scan(form, BuildTree());
+				Scan(form, root);
 				Field<CheckBox>(form, "checkBoxDirectories").Checked = false;
 				Field<CheckBox>(form, "checkBoxFiles").Checked = false;
 				Assert.Equal("File Logger|No information selected to export!", ShownMessage(form, "nachCSVToolStripMenuItem_Click"));
 				Assert.False(File.Exists(csv));
 
 				Field<CheckBox>(form, "checkBoxFiles").Checked = true;
-				Field<SaveFileDialog>(form, "saveFileDialog").FileName = Path.Combine(folder, "missing", "export.csv");
-				Assert.StartsWith("File Logger|Error writing file\r\n\r\nCould not find a part of the path", ShownMessage(form, "backgroundWorkerExport_DoWork"));
+				Assert.StartsWith("File Logger|Error writing file\r\n\r\nCould not find a part of the path", ShownExportMessage(form, Path.Combine(folder, "missing", "export.csv")));
+				Assert.Equal("Error writing file", Field<ToolStripLabel>(form, "toolStripLabel").Text);
+
+				File.Delete(Path.Combine(root, "a.txt"));
+				Field<ToolStripLabel>(form, "toolStripLabel").Text = "";
+				Assert.StartsWith("File Logger|Error writing file\r\n\r\nCould not find file", ShownExportMessage(form, csv));
+				Assert.Equal("Error writing file", Field<ToolStripLabel>(form, "toolStripLabel").Text);
+				Assert.False(File.Exists(csv));
 			}
 		}
 
