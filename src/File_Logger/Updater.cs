@@ -54,12 +54,10 @@ namespace File_Logger
                 // Time is added to prevent proxy caching
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(PAGE_URL+ versionFileURL + "?" + DateTime.Now.ToString());
                 request.CachePolicy = new System.Net.Cache.HttpRequestCachePolicy(System.Net.Cache.HttpRequestCacheLevel.BypassCache);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                System.IO.StreamReader sr = new System.IO.StreamReader(response.GetResponseStream());
-                pageString = sr.ReadToEnd();
-            
-                response.Close();
-                sr.Close();
+                // Response and reader are closed also when reading throws
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(response.GetResponseStream()))
+                    pageString = sr.ReadToEnd();
             }
             catch
             {
@@ -96,11 +94,11 @@ namespace File_Logger
                 return StateCode.ERROR_VER_FILE;
 
 
-            // Just simple integer calculation made of current and new versions          
+            // Just simple integer calculation made of current and new versions, each part below 1000
             try
             {
-                int iCurrentVersion = int.Parse(currentVersionStrings[0]) * 100 + int.Parse(currentVersionStrings[1]) * 10 + int.Parse(currentVersionStrings[2]);
-                int iNewVersion = int.Parse(newVersionSrings[0]) * 100 + int.Parse(newVersionSrings[1]) * 10 + int.Parse(newVersionSrings[2]);
+                int iCurrentVersion = int.Parse(currentVersionStrings[0]) * 1000000 + int.Parse(currentVersionStrings[1]) * 1000 + int.Parse(currentVersionStrings[2]);
+                int iNewVersion = int.Parse(newVersionSrings[0]) * 1000000 + int.Parse(newVersionSrings[1]) * 1000 + int.Parse(newVersionSrings[2]);
             
                 if (iCurrentVersion < iNewVersion)
                     return StateCode.NEW_VERSION_AVAILABLE;
@@ -129,19 +127,22 @@ namespace File_Logger
                 // Cache must be disabled!
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(PAGE_URL + newVersionURL);               
                 request.CachePolicy = new System.Net.Cache.HttpRequestCachePolicy(System.Net.Cache.HttpRequestCacheLevel.BypassCache);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                do
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    readByte = response.GetResponseStream().ReadByte();
-                    if (readByte == -1 || index == 1000000)
-                        break;
+                    do
+                    {
+                        readByte = response.GetResponseStream().ReadByte();
+                        if (readByte == -1)
+                            break;
 
-                    tempUpdate[index] = (byte)readByte;
-                    index++;                  
+                        // Larger updates double the buffer instead of being cut off
+                        if (index == tempUpdate.Length)
+                            Array.Resize(ref tempUpdate, index * 2);
+                        tempUpdate[index] = (byte)readByte;
+                        index++;                  
+                    }
+                    while (readByte != -1);
                 }
-                while (readByte != -1);
-                
-                response.Close();
             }
             catch
             {

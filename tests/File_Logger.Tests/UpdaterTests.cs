@@ -73,7 +73,8 @@ namespace File_Logger.Tests
 			Assert.Equal("1.0.1", updater.newVersion);
 			Assert.StartsWith("GET http://www.updates.example/file_logger.html?", requests[0]);
 
-			byte[] program = new byte[3000];
+			// Just over a million bytes; Mono's response stream takes a couple of minutes byte by byte.
+			byte[] program = new byte[1000001];
 			new Random(1).NextBytes(program);
 			site["/tools/file_logger/ver_1_0_1/en/FileLogger.exe"] = program;
 			updater.newVersionURL = "tools/file_logger/ver_1_0_1/en/FileLogger.exe";
