@@ -58,8 +58,24 @@ namespace File_Logger.Tests
 			return form;
 		}
 
-		// Runs the handler; a timer, ticking in the message box's own loop, takes its caption and text
-		// (Mono's MessageBoxForm keeps the text in msgbox_text) and closes it.
+		// Runs the action; a timer, ticking in the dialog's own loop, hands each dialog that opens to answer.
+		static void AnswerDialogs(MainForm form, Action<Form> answer, Action action)
+		{
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open != form);
+					if (dialog != null)
+						answer(dialog);
+				};
+				timer.Start();
+				action();
+			}
+		}
+
+		// Runs the handler and takes the message box's caption and text (Mono's MessageBoxForm keeps the
+		// text in msgbox_text), then closes it.
 		static string ShownMessage(MainForm form, string handler)
 		{
 			return ShownMessage(form, () => Call(form, handler));
@@ -68,20 +84,11 @@ namespace File_Logger.Tests
 		static string ShownMessage(MainForm form, Action action)
 		{
 			string message = null;
-			using (Timer timer = new Timer { Interval = 50 })
+			AnswerDialogs(form, box =>
 			{
-				timer.Tick += delegate
-				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open != form);
-					if (box != null)
-					{
-						message = box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-						box.Close();
-					}
-				};
-				timer.Start();
-				action();
-			}
+				message = box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+				box.Close();
+			}, action);
 			return message;
 		}
 
@@ -106,17 +113,7 @@ namespace File_Logger.Tests
 		static void StartLogging(MainForm form, string root)
 		{
 			Field<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = root;
-			using (Timer timer = new Timer { Interval = 50 })
-			{
-				timer.Tick += delegate
-				{
-					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open != form);
-					if (dialog != null)
-						dialog.AcceptButton.PerformClick();
-				};
-				timer.Start();
-				Call(form, "logStartenToolStripMenuItem_Click");
-			}
+			AnswerDialogs(form, dialog => dialog.AcceptButton.PerformClick(), () => Call(form, "logStartenToolStripMenuItem_Click"));
 		}
 
 		// Keeps the worker busy, after its own work, until the gate opens.
