@@ -90,14 +90,14 @@ namespace File_Logger
 				InitializeComponent();
 				
 					// lade sprache der datei fuer die applikation
-						if (File.Exists(Constants.CONTENT_GERMAN[4]))
+						if (File.Exists(Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_SETTINGS_FILE]))
 						{
 							byte[] buffer = null;
 							
 							// lese gespeichterte sprache
 								try
 								{
-									buffer = File.ReadAllBytes(Constants.CONTENT_GERMAN[4]);
+									buffer = File.ReadAllBytes(Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_SETTINGS_FILE]);
 								}
 								catch (Exception)
 								{}
@@ -121,9 +121,9 @@ namespace File_Logger
 						
 					// toolstrip text setzen
 						if (applicationLanguage == Constants.LANGUAGES.GERMAN)
-							toolStripLabel.Text = Constants.CONTENT_GERMAN[23];
+							toolStripLabel.Text = Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.STATUS_READY];
 						else if (applicationLanguage == Constants.LANGUAGES.ENGLISH)
-							toolStripLabel.Text = Constants.CONTENT_ENGLISH[23];
+							toolStripLabel.Text = Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.STATUS_READY];
 			}
 			
 			private void setLanguageTexts(Constants.LANGUAGES language)
@@ -144,56 +144,56 @@ namespace File_Logger
 						contentPointer = Constants.CONTENT_ENGLISH;
 					}
 					
-				labelVersion.Text = "Version " + LANGUAGE[1] + " (" + LANGUAGE[2] + ")";
-				buttonCloseReleaseNotes.Text = LANGUAGE[5];
-				buttonSaveConfiguration.Text = LANGUAGE[6];
-				buttonCancelConfiguration.Text = LANGUAGE[7];
-				groupBoxLanguage.Text = LANGUAGE[8];
-				radioButtonGerman.Text = LANGUAGE[9];
-				radioButtonEnglish.Text = LANGUAGE[10];
-				anwendungToolStripMenuItem.Text = LANGUAGE[11];
-				werkzeugeToolStripMenuItem.Text = LANGUAGE[12];
-				quToolStripMenuItem.Text = LANGUAGE[13];
-				optionenToolStripMenuItem.Text = LANGUAGE[14];
-				beendenToolStripMenuItem.Text = LANGUAGE[15];
-				logStartenToolStripMenuItem.Text = LANGUAGE[16];
-				exportierenToolStripMenuItem.Text = LANGUAGE[17];
-				nachCSVToolStripMenuItem.Text = LANGUAGE[18];
-				infoToolStripMenuItem.Text = LANGUAGE[19];
-				releaseNotesToolStripMenuItem.Text = LANGUAGE[20];
-				folderBrowserDialog.Description = LANGUAGE[21];
-				saveFileDialog.Title = LANGUAGE[22];
-				exportProgressString = LANGUAGE[28];
-				groupBoxSelectInfo.Text = LANGUAGE[31];
-				groupBoxFiles.Text = LANGUAGE[32];
-				groupBoxDirectories.Text = LANGUAGE[33];
-				checkBoxDirectories.Text = LANGUAGE[34];
-				checkBoxFiles.Text = LANGUAGE[35];
-				checkBoxDirCreation.Text = LANGUAGE[36];
-				checkBoxDirWrite.Text = LANGUAGE[37];
-				checkBoxDirAccess.Text = LANGUAGE[38];
-				checkBoxFileCreation.Text = LANGUAGE[36];
-				checkBoxFileWrite.Text = LANGUAGE[37];
-				checkBoxFileAccess.Text = LANGUAGE[38];
-				checkBoxFileAttributes.Text = LANGUAGE[40];
-				checkBoxFileLength.Text = LANGUAGE[41];
+				labelVersion.Text = "Version " + LANGUAGE[(int)Constants.CONTENTIDS.APPLICATION_VERSION] + " (" + LANGUAGE[(int)Constants.CONTENTIDS.APPLICATION_DATE] + ")";
+				buttonCloseReleaseNotes.Text = LANGUAGE[(int)Constants.CONTENTIDS.BUTTON_CLOSE_RELEASE_NOTES];
+				buttonSaveConfiguration.Text = LANGUAGE[(int)Constants.CONTENTIDS.BUTTON_SAVE_CONFIGURATION];
+				buttonCancelConfiguration.Text = LANGUAGE[(int)Constants.CONTENTIDS.BUTTON_CANCEL_CONFIGURATION];
+				groupBoxLanguage.Text = LANGUAGE[(int)Constants.CONTENTIDS.GROUP_BOX_LANGUAGE];
+				radioButtonGerman.Text = LANGUAGE[(int)Constants.CONTENTIDS.RADIO_BUTTON_GERMAN];
+				radioButtonEnglish.Text = LANGUAGE[(int)Constants.CONTENTIDS.RADIO_BUTTON_ENGLISH];
+				anwendungToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_APP];
+				werkzeugeToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_TOOLS];
+				quToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_QU];
+				optionenToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_OPTIONS];
+				beendenToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_CLOSE];
+				logStartenToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_LOG];
+				exportierenToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_EXPORT];
+				nachCSVToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_EXPORT_CSV];
+				infoToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_ABOUT];
+				releaseNotesToolStripMenuItem.Text = LANGUAGE[(int)Constants.CONTENTIDS.MENU_RELEASE_NOTES];
+				folderBrowserDialog.Description = LANGUAGE[(int)Constants.CONTENTIDS.FOLDER_DIALOG];
+				saveFileDialog.Title = LANGUAGE[(int)Constants.CONTENTIDS.FILE_DIALOG];
+				exportProgressString = LANGUAGE[(int)Constants.CONTENTIDS.STATUS_EXPORT];
+				groupBoxSelectInfo.Text = LANGUAGE[(int)Constants.CONTENTIDS.GROUP_BOX_SELECT];
+				groupBoxFiles.Text = LANGUAGE[(int)Constants.CONTENTIDS.GROUP_BOX_FILES];
+				groupBoxDirectories.Text = LANGUAGE[(int)Constants.CONTENTIDS.GROUP_BOX_DIRECTORIES];
+				checkBoxDirectories.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_DIR];
+				checkBoxFiles.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_FILE];
+				checkBoxDirCreation.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_DIR_CREATION];
+				checkBoxDirWrite.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_DIR_WRITE];
+				checkBoxDirAccess.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_DIR_ACCESS];
+				checkBoxFileCreation.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_DIR_CREATION];
+				checkBoxFileWrite.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_DIR_WRITE];
+				checkBoxFileAccess.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_DIR_ACCESS];
+				checkBoxFileAttributes.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_FILE_ATTRIBUTES];
+				checkBoxFileLength.Text = LANGUAGE[(int)Constants.CONTENTIDS.CHECK_BOX_FILE_LENGTH];
 			}
 			
 			private void infoToolStripMenuItem_Click(object sender, System.EventArgs e)
 			{
 				if (applicationLanguage == Constants.LANGUAGES.GERMAN)
 					MessageBox.Show(
-						Constants.CONTENT_GERMAN[0] + "\r\n\t"
-						+ Constants.CONTENT_GERMAN[1] + " (" + Constants.CONTENT_GERMAN[2] + ")\r\n\r\n"
-						+ Constants.CONTENT_GERMAN[3] + "\r\n\t",
+						Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_NAME] + "\r\n\t"
+						+ Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_VERSION] + " (" + Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_DATE] + ")\r\n\r\n"
+						+ Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_COPYRIGHT] + "\r\n\t",
 						"Info über...",
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Information);
 				else if (applicationLanguage == Constants.LANGUAGES.ENGLISH)
 					MessageBox.Show(
-						Constants.CONTENT_ENGLISH[0] + "\r\n\t"
-						+ Constants.CONTENT_ENGLISH[1] + " (" + Constants.CONTENT_ENGLISH[2] + ")\r\n\r\n"
-						+ Constants.CONTENT_ENGLISH[3] + "\r\n\t",
+						Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.APPLICATION_NAME] + "\r\n\t"
+						+ Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.APPLICATION_VERSION] + " (" + Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.APPLICATION_DATE] + ")\r\n\r\n"
+						+ Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.APPLICATION_COPYRIGHT] + "\r\n\t",
 						"Info über...",
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Information);
@@ -272,7 +272,7 @@ namespace File_Logger
 					new byte[] {(byte)applicationLanguage};
 				try
 				{
-					File.WriteAllBytes(Constants.CONTENT_GERMAN[4], buffer);
+					File.WriteAllBytes(Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_SETTINGS_FILE], buffer);
 				}
 				catch (Exception)
 				{}
@@ -365,11 +365,11 @@ namespace File_Logger
 						// setze fertig text
 							// deutsch
 								if (applicationLanguage == Constants.LANGUAGES.GERMAN)
-									scanProgress = Constants.CONTENT_GERMAN[25];
+									scanProgress = Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.STATUS_SCAN_COMPLETE];
 									
 							// englisch
 								else if (applicationLanguage == Constants.LANGUAGES.ENGLISH)
-									scanProgress = Constants.CONTENT_ENGLISH[25];
+									scanProgress = Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.STATUS_SCAN_COMPLETE];
 
 						// falls es verzeichnisse oder dateien gibt, zeige auswahl moeglichkeiten
 							if ((this.directories.Count > 0)
@@ -385,11 +385,11 @@ namespace File_Logger
 					{
 						// deutsch
 							if (applicationLanguage == Constants.LANGUAGES.GERMAN)
-								scanProgress = Constants.CONTENT_GERMAN[24];
+								scanProgress = Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.STATUS_SCAN];
 								
 						// englisch
 							else if (applicationLanguage == Constants.LANGUAGES.ENGLISH)
-								scanProgress = Constants.CONTENT_ENGLISH[24];
+								scanProgress = Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.STATUS_SCAN];
 					}
 				
 				// setze gescannte und gefundene elemente
@@ -409,16 +409,16 @@ namespace File_Logger
 						// deutsch
 							if (applicationLanguage == Constants.LANGUAGES.GERMAN)
 								MessageBox.Show(
-									Constants.CONTENT_GERMAN[30],
-									Constants.CONTENT_GERMAN[0],
+									Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.ERROR_NO_PATH],
+									Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.APPLICATION_NAME],
 									MessageBoxButtons.OK,
 									MessageBoxIcon.Error);
 									
 						// englisch
 							else if (applicationLanguage == Constants.LANGUAGES.ENGLISH)
 								MessageBox.Show(
-									Constants.CONTENT_ENGLISH[30],
-									Constants.CONTENT_ENGLISH[0],
+									Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.ERROR_NO_PATH],
+									Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.APPLICATION_NAME],
 									MessageBoxButtons.OK,
 									MessageBoxIcon.Error);
 									
@@ -430,8 +430,8 @@ namespace File_Logger
 						&& (checkBoxFiles.Checked == false))
 					{
 						MessageBox.Show(
-							contentPointer[39],
-							contentPointer[0],
+							contentPointer[(int)Constants.CONTENTIDS.ERROR_NO_LOG],
+							contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Error);
 						return;
@@ -440,11 +440,11 @@ namespace File_Logger
 				// hole speicherort und namen fuer die csv-datei
 					// deutsch
 						if (applicationLanguage == Constants.LANGUAGES.GERMAN)
-							saveFileDialog.Filter = Constants.CONTENT_GERMAN[27];
+							saveFileDialog.Filter = Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.SAVE_DIALOG_CSV_FILTER];
 							
 					// englisch
 						else if (applicationLanguage == Constants.LANGUAGES.ENGLISH)
-							saveFileDialog.Filter = Constants.CONTENT_ENGLISH[27];
+							saveFileDialog.Filter = Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.SAVE_DIALOG_CSV_FILTER];
 							
 				// starte export
 					DialogResult result = saveFileDialog.ShowDialog();
@@ -471,13 +471,13 @@ namespace File_Logger
 						// zeige beendet text
 							// deutsch
 								if (applicationLanguage == Constants.LANGUAGES.GERMAN)
-									toolStripLabel.Text = Constants.CONTENT_GERMAN[29].Replace(
+									toolStripLabel.Text = Constants.CONTENT_GERMAN[(int)Constants.CONTENTIDS.STATUS_EXPORT_COMPLETE].Replace(
 										"fill",
 										saveFileDialog.FileName);
 										
 							// englisch
 								else if (applicationLanguage == Constants.LANGUAGES.ENGLISH)
-									toolStripLabel.Text = Constants.CONTENT_ENGLISH[29].Replace(
+									toolStripLabel.Text = Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.STATUS_EXPORT_COMPLETE].Replace(
 										"fill",
 										saveFileDialog.FileName);
 					}
@@ -563,8 +563,8 @@ namespace File_Logger
 					catch (Exception exc)
 					{
 						MessageBox.Show(
-							contentPointer[44] + "\r\n\r\n" + exc.Message,
-							contentPointer[0],
+							contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING] + "\r\n\r\n" + exc.Message,
+							contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Error);
 						e.Cancel = true;
@@ -578,13 +578,13 @@ namespace File_Logger
 						|| e.Cancelled)
 					{
 						timerExport.Enabled = false;
-						toolStripLabel.Text = contentPointer[44];
+						toolStripLabel.Text = contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING];
 						
 						// fehler beim lesen einer datei, z.b. seit der suche geloescht
 							if (e.Error != null)
 								MessageBox.Show(
-									contentPointer[44] + "\r\n\r\n" + e.Error.Message,
-									contentPointer[0],
+									contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING] + "\r\n\r\n" + e.Error.Message,
+									contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
 									MessageBoxButtons.OK,
 									MessageBoxIcon.Error);
 					}
@@ -630,20 +630,20 @@ namespace File_Logger
 				// pruefe auf neue version
 					Updater updater = new Updater();
 					
-					updater.currentVersion = contentPointer[1];
+					updater.currentVersion = contentPointer[(int)Constants.CONTENTIDS.APPLICATION_VERSION];
 					Updater.StateCode result = updater.checkUpdate("file_logger.html");
 					
 					// pruefe ergebnis
 						if (result == Updater.StateCode.NEW_VERSION_AVAILABLE)
 						{
 							// frage ob update gezogen werden soll
-								string question = contentPointer[42];
+								string question = contentPointer[(int)Constants.CONTENTIDS.MSG_LOAD_UPDATE];
 								question = question.Replace("-ver1-", updater.currentVersion);
 								question = question.Replace("-ver2-", updater.newVersion);
 								
 								DialogResult answer = MessageBox.Show(
 									question,
-									contentPointer[0],
+									contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
 									MessageBoxButtons.YesNo,
 									MessageBoxIcon.Information);
 									
@@ -660,7 +660,7 @@ namespace File_Logger
 									// falls ok, frage nach speicherort fuer die datei
 										if (newFile != null)
 										{
-											folderBrowserDialog.Description = contentPointer[43];
+											folderBrowserDialog.Description = contentPointer[(int)Constants.CONTENTIDS.UPDATE_TITLE];
 											answer = folderBrowserDialog.ShowDialog();
 											
 											if (answer == DialogResult.OK)
@@ -672,8 +672,8 @@ namespace File_Logger
 												catch (Exception exc)
 												{
 													MessageBox.Show(
-														contentPointer[44] + "\r\n\r\n" + exc.Message,
-														contentPointer[0],
+														contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING] + "\r\n\r\n" + exc.Message,
+														contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
 														MessageBoxButtons.OK,
 														MessageBoxIcon.Error);
 												}

@@ -61,7 +61,7 @@ namespace File_Logger.Tests
 		{
 			site["/file_logger.html"] = Encoding.ASCII.GetBytes(page);
 			// as MainForm.timerStartup_Tick sets it
-			return new Updater { currentVersion = Constants.CONTENT_ENGLISH[1] };
+			return new Updater { currentVersion = Constants.CONTENT_ENGLISH[(int)Constants.CONTENTIDS.APPLICATION_VERSION] };
 		}
 
 		[Fact]
