@@ -321,15 +321,15 @@ namespace File_Logger
 						string currentDirectory = (string)directories[i];
 						
 						string[] children = null;
-						string[] files2 = null;
+						string[] childFiles = null;
 						
 						if (currentDirectory != null)
 						{
 							// hole alle verzeichnisse im aktuellen verzeichnis
 								try
 								{
-									children = Directory.GetDirectories((string)currentDirectory);
-									files2 = Directory.GetFiles((string)currentDirectory);
+									children = Directory.GetDirectories(currentDirectory);
+									childFiles = Directory.GetFiles(currentDirectory);
 								}
 								catch (Exception)
 								{}
@@ -343,10 +343,10 @@ namespace File_Logger
 								}
 								
 							// verarbeite gefundene dateien
-								if ((files2 != null)
-									&& (files2.Length > 0))
+								if ((childFiles != null)
+									&& (childFiles.Length > 0))
 								{
-									foreach (string file in files2)
+									foreach (string file in childFiles)
 										files.Add(file);
 								}
 						}
