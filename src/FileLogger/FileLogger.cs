@@ -160,11 +160,11 @@ namespace FileLogger
                 // of the machine, so folder names stay the same across servers.
                 string currentMonthName = DateTime.Today.ToString("MMMM", new CultureInfo("en-US"));
 
-                string filePath = ConfigurationManager.AppSettings["logFolderName"];
+                string logFolderName = ConfigurationManager.AppSettings["logFolderName"];
                 // Throws when "logPath" is missing from the settings; the caught exception is
                 // rethrown to the caller.
                 filepath = ConfigurationManager.AppSettings["logPath"].ToString() + Path.DirectorySeparatorChar;
-                filepath += filePath + Path.DirectorySeparatorChar;
+                filepath += logFolderName + Path.DirectorySeparatorChar;
 
                 if (!Directory.Exists(filepath + DateTime.Today.Year))
                     Directory.CreateDirectory(filepath + DateTime.Today.Year);
@@ -188,8 +188,8 @@ namespace FileLogger
                         // The time suffix has second resolution and no colons, as colons are not
                         // allowed in Windows file names; at 14:05:09 the day file 07.html becomes
                         // 07_140509.html, and a later write then starts a fresh 07.html.
-                        string currentcDt = DateTime.Now.ToString("HH:mm:ss").Replace(":", "");
-                        File.Move(filepath, filepath.Replace(".html", "_" + currentcDt + ".html"));
+                        string currentTime = DateTime.Now.ToString("HH:mm:ss").Replace(":", "");
+                        File.Move(filepath, filepath.Replace(".html", "_" + currentTime + ".html"));
                     }
                 }
 
