@@ -555,38 +555,23 @@ namespace File_Logger
 								exportProgress++;
 						}
 					
-				// exportiere daten
-					try
-					{
-						File.WriteAllLines(saveFileDialog.FileName, lines, Encoding.Default);
-					}
-					catch (Exception exc)
-					{
-						MessageBox.Show(
-							contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING] + "\r\n\r\n" + exc.Message,
-							contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
-							MessageBoxButtons.OK,
-							MessageBoxIcon.Error);
-						e.Cancel = true;
-					}
+				// exportiere daten, fehler zeigt backgroundWorkerExport_RunWorkerCompleted
+					File.WriteAllLines(saveFileDialog.FileName, lines, Encoding.Default);
 			}
 			
 			private void backgroundWorkerExport_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 			{
-				// export fehlgeschlagen, zeige fehler statt abgeschlossen
-					if ((e.Error != null)
-						|| e.Cancelled)
+				// export fehlgeschlagen (lesen, z.b. seit der suche geloescht, oder schreiben), zeige fehler statt abgeschlossen
+					if (e.Error != null)
 					{
 						timerExport.Enabled = false;
 						toolStripLabel.Text = contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING];
 						
-						// fehler beim lesen einer datei, z.b. seit der suche geloescht
-							if (e.Error != null)
-								MessageBox.Show(
-									contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING] + "\r\n\r\n" + e.Error.Message,
-									contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
-									MessageBoxButtons.OK,
-									MessageBoxIcon.Error);
+						MessageBox.Show(
+							contentPointer[(int)Constants.CONTENTIDS.ERROR_WRITING] + "\r\n\r\n" + e.Error.Message,
+							contentPointer[(int)Constants.CONTENTIDS.APPLICATION_NAME],
+							MessageBoxButtons.OK,
+							MessageBoxIcon.Error);
 					}
 			}
 			
